@@ -54,6 +54,7 @@ namespace RenviNix.MXF
 
     public enum BearingType
     {
+        BearingType_None = 0,
         Pinned = 1,
         HorizontalRoller = 2,
         VerticalRoller = 3,
@@ -61,6 +62,7 @@ namespace RenviNix.MXF
 
     public enum BevelTreatment
     {
+        None = 0,
         Shortest = 1,
         Longest = 2,
         Double = 3,
@@ -69,6 +71,7 @@ namespace RenviNix.MXF
 
     public enum ComponentType
     {
+        NONE = 0,
         Framing = 1,
         Sheathing = 2,
         Lathing = 3,
@@ -112,6 +115,7 @@ namespace RenviNix.MXF
 
     public enum EntityType
     {
+        Unknown = 0,
         Blocking = 1,
         Hole = 2,
         Pocket = 3,
@@ -123,6 +127,7 @@ namespace RenviNix.MXF
 
     public enum FloorCassetteType
     {
+        Unknown = 0,
         StandardCassette = 1,
         InfillCassette = 2,
     }
@@ -206,6 +211,7 @@ namespace RenviNix.MXF
 
     public enum FrameStatus
     {
+        Undefined = 0,
         NotDesigned = 1,
         DesignedOK = 2,
         DesignedWithWarnings = 3,
@@ -282,6 +288,7 @@ namespace RenviNix.MXF
 
     public enum Purpose
     {
+      Unknown = 0,
       Building = 1,
       Frame = 2,
       Production = 3,
@@ -406,6 +413,7 @@ namespace RenviNix.MXF
 
     public enum ZoneType
     {
+        ZoneListZoneType_None = 0,
         Framing = 1,
         Bracing = 2,
         Sheathing = 3,

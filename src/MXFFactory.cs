@@ -9,7 +9,6 @@ using System.Security.Permissions;
 using System.Diagnostics;
 using System.Text;
 
-using RenviNix.GeometryEA;
 
 namespace RenviNix.MXF
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
 
-using RenviNix.GeometryEA;
 using RenviNix.MXF.SCHEMA; 
 
 namespace RenviNix.MXF

@@ -19,7 +19,7 @@ namespace RenviNix.MXF
         internal Boolean WidthSpecified;
         private float _Height;
         internal Boolean HeightSpecified;
-        private Profile _Profile;
+        private RenviNix.Geometry.Profile _Profile;
         private MXFEnums.OpeningSizeType _SizeType;
         private Boolean _SizeTypeSpecified;
         
@@ -85,7 +85,7 @@ namespace RenviNix.MXF
         /// <summary>
         /// Gets or sets Opening's Profile.
         /// </summary>
-        public Profile Profile
+        public RenviNix.Geometry.Profile Profile
         {
             get { OwnerDocument.GetAllowedCheck(); return _Profile; }
             set { OwnerDocument.PutAllowedCheck(); _Profile = value; }

@@ -1,5 +1,4 @@
 using RenviNix.MXF.SCHEMA; 
-using RenviNix.GeometryEA;
 using System.ComponentModel;
 
 namespace RenviNix.MXF

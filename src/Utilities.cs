@@ -327,13 +327,13 @@ namespace RenviNix.MXF
         /// </summary>
         /// <param name="str">The string representation of the profile.</param>
         /// <returns></returns>
-        public static Profile StringToProfile(string str)
+        public static RenviNix.Geometry.Profile StringToProfile(string str)
         {
             // separated into rings by semi-colons
             string[] strings = str.Split(new char[] { ';' });
 
             // collects the elements to be returned
-            Profile profile = new Profile();
+            RenviNix.Geometry.Profile profile = new RenviNix.Geometry.Profile();
 
             // converts each region from the string into a region
             foreach (string s in strings)
@@ -358,7 +358,7 @@ namespace RenviNix.MXF
         /// </summary>
         /// <param name="profile">The profile to convert.</param>
         /// <returns>The string that was converted.</returns>
-        public static string ProfileToString(Profile profile)
+        public static string ProfileToString(RenviNix.Geometry.Profile profile)
         {
             // holds the text that will be returned
             StringBuilder strBuilder = new StringBuilder();
@@ -511,7 +511,7 @@ namespace RenviNix.MXF
             // instance.
             foreach (Panel panel in document.Panels)
                 if (panel.StyleRef != null)
-                    panel.StyleRef = document.PanelStyles.AddRecord(panel.StyleRef.GetKey() as PanelStyle, panel.StyleRef);
+                    panel.StyleRef = document.PanelStyles.AddRecord(panel.StyleRef.GetKey() as Style, panel.StyleRef);
         }
 
         /// <summary>
@@ -525,7 +525,7 @@ namespace RenviNix.MXF
             // Same rebuild as panel styles, driven by floor cassettes only.
             foreach (FloorCassette floor in document.FloorCassettes)
                 if (floor.StyleRef != null)
-                    floor.StyleRef = document.FloorStyles.AddRecord(floor.StyleRef.GetKey() as FloorStyle, floor.StyleRef);
+                    floor.StyleRef = document.FloorStyles.AddRecord(floor.StyleRef.GetKey() as Style, floor.StyleRef);
         }
 
         /// <summary>
@@ -817,8 +817,7 @@ namespace RenviNix.MXF
 
         /// <summary>
         /// Comparison ignores case and spaces in value, e.g. "Field Splice Plate" matches
-        /// FieldSplicePlate. An unmatched or space-containing name falls back to the first enum
-        /// member.
+        /// FieldSplicePlate. An unmatched name falls back to the first enum member.
         /// </summary>
         public static Enum StringToEnum(Type enumType, string value)
         {
@@ -827,10 +826,10 @@ namespace RenviNix.MXF
             // Linear scan over names; value must not be null.
             for (int i = 0; i < enumNames.Length; i++)
             {
-                // Enum.Parse receives value with its spaces, so a value matched only after
-                // removing spaces throws here instead of returning.
+                // Enum.Parse receives the matched name, so a value matched only after removing
+                // spaces parses too.
                 if (enumNames[i].ToUpper().Equals(value.Replace(" ", "").ToUpper()))
-                    return (Enum)Enum.Parse(enumType, value, true);
+                    return (Enum)Enum.Parse(enumType, enumNames[i], true);
             }
             // Unknown input silently maps to the first declared name; an empty enum throws
             // IndexOutOfRangeException.

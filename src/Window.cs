@@ -113,7 +113,7 @@ namespace RenviNix.MXF
 			key.Height = this.Height;
 			key.HeightSpecified = this.HeightSpecified;
 			// Copies the profile, so changes to the key do not affect this window.
-			key.Profile = new Profile(this.Profile);
+			key.Profile = new RenviNix.Geometry.Profile(this.Profile);
 			key.SizeType = this.SizeType;
 			key.SizeTypeSpecified = this.SizeTypeSpecified;
 
