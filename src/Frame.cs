@@ -488,6 +488,13 @@ namespace RenviNix.MXF
 						EngineeredBraces.CreateItem(engineeredBrace);
 					}
 				}
+
+				foreach (RenviNix.MXF.SCHEMA.FrameGaugedPlatedJoints schemaGaugedPlatedJoints in schemaFrame.GaugedPlatedJointsList)
+				{
+					FrameGaugedPlatedJoints gaugedPlatedJoints = new FrameGaugedPlatedJoints(OwnerDocument);
+					gaugedPlatedJoints.Load(schemaGaugedPlatedJoints);
+					GaugedPlatedJoints.CreateItem(gaugedPlatedJoints);
+				}
 			}
 			catch(MXFException ex)
 			{
@@ -721,6 +728,18 @@ namespace RenviNix.MXF
 							schemaFrame.EngineeredBraceList.Add(schemaEngineeredBrace);
 							j++;
 						}
+					}
+				}
+
+				// Gauged plated joints are written from 5R1 on, with the unplated joints count.
+				if (OwnerDocument.VersionGreaterThanOrEqualTo(MXFEnums.MXFVersion.MXF_Version_5R1) && GaugedPlatedJoints.GetItemCount() > 0)
+				{
+					schemaFrame.GaugedPlatedJointsList = new List<RenviNix.MXF.SCHEMA.FrameGaugedPlatedJoints>();
+					foreach (FrameGaugedPlatedJoints gaugedPlatedJoints in GaugedPlatedJoints)
+					{
+						RenviNix.MXF.SCHEMA.FrameGaugedPlatedJoints schemaGaugedPlatedJoints = new RenviNix.MXF.SCHEMA.FrameGaugedPlatedJoints();
+						gaugedPlatedJoints.Save(ref schemaGaugedPlatedJoints);
+						schemaFrame.GaugedPlatedJointsList.Add(schemaGaugedPlatedJoints);
 					}
 				}
 			}

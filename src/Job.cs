@@ -248,6 +248,13 @@ namespace RenviNix.MXF
                 // job.Author is passed on without a null check, so an author missing from the file
                 // is left to Author.Load to handle.
                 Author.Load(job.Author);
+
+                foreach (MXF.SCHEMA.PlateTypeQuantity schemaPlateTypeQuantity in job.PlateTypeQuantityList)
+                {
+                    PlateTypeQuantity plateTypeQuantity = new PlateTypeQuantity(OwnerDocument);
+                    plateTypeQuantity.Load(schemaPlateTypeQuantity);
+                    PlateTypeQuantities.CreateItem(plateTypeQuantity);
+                }
             }
             catch (MXFException e)
             {
@@ -339,6 +346,18 @@ namespace RenviNix.MXF
                 MXF.SCHEMA.JobListJobAuthor author = new MXF.SCHEMA.JobListJobAuthor();
                 Author.Save(ref author);
                 job.Author = author;
+            }
+
+            // Plate type quantities are written from 5R1 on, as PlateTypeQuantity.Save expects.
+            if (OwnerDocument.VersionGreaterThanOrEqualTo(MXFEnums.MXFVersion.MXF_Version_5R1) && PlateTypeQuantities.GetItemCount() > 0)
+            {
+                job.PlateTypeQuantityList = new System.Collections.Generic.List<MXF.SCHEMA.PlateTypeQuantity>();
+                foreach (PlateTypeQuantity plateTypeQuantity in PlateTypeQuantities)
+                {
+                    MXF.SCHEMA.PlateTypeQuantity schemaPlateTypeQuantity = new MXF.SCHEMA.PlateTypeQuantity();
+                    plateTypeQuantity.Save(ref schemaPlateTypeQuantity);
+                    job.PlateTypeQuantityList.Add(schemaPlateTypeQuantity);
+                }
             }
         }
     }

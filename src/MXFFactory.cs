@@ -566,6 +566,16 @@ namespace RenviNix.MXF
                     document.SortedCuts.CreateItem(sortedCutGroup);
                 }
 
+                // build the sorted timber picking list
+                SortedTimberPicking sortedTimberPicking;
+                foreach (SCHEMA.MxfSortedTimberPicking schemaSortedTimberPicking in RootNodeSchema.SortedTimberPickingList)
+                {
+                    sortedTimberPicking = new SortedTimberPicking(document);
+                    sortedTimberPicking.Load(schemaSortedTimberPicking);
+
+                    document.SortedTimberPickings.CreateItem(sortedTimberPicking);
+                }
+
                 // Merge all data in mxf
                 // Merge floor styles
                 Utilities.MergeFloorStyles(document);
@@ -971,6 +981,19 @@ namespace RenviNix.MXF
                         SCHEMA.SortedCut schemaSortedCut = new SCHEMA.SortedCut();
                         sortedCut.Save(ref schemaSortedCut, woodMemberDictionary, frameDictionary);
                         RootNodeSchema.SortedCutList.Add(schemaSortedCut);
+                    }
+                }
+
+                // build the sorted timber picking list
+                if (document.VersionGreaterThanOrEqualTo(MXFEnums.MXFVersion.MXF_Version_5R1) &&
+                    document.SortedTimberPickings.GetItemCount() > 0)
+                {
+                    RootNodeSchema.SortedTimberPickingList = new List<SCHEMA.MxfSortedTimberPicking>();
+                    foreach (SortedTimberPicking sortedTimberPicking in document.SortedTimberPickings)
+                    {
+                        SCHEMA.MxfSortedTimberPicking schemaSortedTimberPicking = new SCHEMA.MxfSortedTimberPicking();
+                        sortedTimberPicking.Save(ref schemaSortedTimberPicking);
+                        RootNodeSchema.SortedTimberPickingList.Add(schemaSortedTimberPicking);
                     }
                 }
             }

@@ -372,6 +372,13 @@ namespace RenviNix.MXF
 						}
 					}
 				}
+
+				foreach (SCHEMA.PartGaugedPlatedJoints schemaGaugedPlatedJoints in strucPart.GaugedPlatedJointsList)
+				{
+					PartGaugedPlatedJoints gaugedPlatedJoints = new PartGaugedPlatedJoints(OwnerDocument);
+					gaugedPlatedJoints.Load(schemaGaugedPlatedJoints);
+					GaugedPlatedJoints.CreateItem(gaugedPlatedJoints);
+				}
 			}
 			catch (MXFException mxfe)
 			{
@@ -545,6 +552,18 @@ namespace RenviNix.MXF
 								strucPart.MemberFixingList.FieldSplicePlate.Add(p_plate);
 							}
 						}
+					}
+				}
+
+				// Gauged plated joints are written from 5R1 on, with the unplated joints count.
+				if (OwnerDocument.VersionGreaterThanOrEqualTo(MXFEnums.MXFVersion.MXF_Version_5R1) && GaugedPlatedJoints.GetItemCount() > 0)
+				{
+					strucPart.GaugedPlatedJointsList = new System.Collections.Generic.List<SCHEMA.PartGaugedPlatedJoints>();
+					foreach (PartGaugedPlatedJoints gaugedPlatedJoints in GaugedPlatedJoints)
+					{
+						SCHEMA.PartGaugedPlatedJoints schemaGaugedPlatedJoints = new SCHEMA.PartGaugedPlatedJoints();
+						gaugedPlatedJoints.Save(ref schemaGaugedPlatedJoints);
+						strucPart.GaugedPlatedJointsList.Add(schemaGaugedPlatedJoints);
 					}
 				}
 			}

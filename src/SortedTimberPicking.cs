@@ -64,6 +64,13 @@ namespace RenviNix.MXF
             this.ActualCube = sortedTimberPicking.actualCube;
             this.NominalStockCube = sortedTimberPicking.nominalStockCube;
             this.NominalPickingCube = sortedTimberPicking.nominalPickingCube;
+
+            foreach (MxfSortedTimberPickingPicking mxfPicking in sortedTimberPicking.PickingList)
+            {
+                Picking pickingItem = new Picking(OwnerDocument);
+                pickingItem.Load(mxfPicking);
+                PickingList.CreateItem(pickingItem);
+            }
         }
 
         internal void Save(ref MxfSortedTimberPicking sortedTimberPicking)
