@@ -392,6 +392,11 @@ namespace RenviNix.MXF
             document.Comment = RootNodeSchema.comment;
             document.Originator = RootNodeSchema.originator;
             document.Version = RootNodeSchema.version;
+            // The version text is the enum name that FillRoot writes, so the version gates of the
+            // loads below follow the file's own version.
+            MXFEnums.MXFVersion versionNumber;
+            if (RootNodeSchema.version != null && Enum.TryParse(RootNodeSchema.version.Replace(' ', '_').Replace('.', 'R'), out versionNumber))
+                document.VersionNumber = versionNumber;
 
             // Unknown in the file leaves document.Purpose at its existing value. The cast relies
             // on the two enums sharing numeric values.
