@@ -281,6 +281,7 @@ namespace RenviNix.MXF
                 Weight = plateType.weight;
             if (plateType.costSpecified)
                 Cost = plateType.cost;
+            Currency = plateType.currency;
             if (plateType.quantitySpecified)
                 Quantity = plateType.quantity;
         }

@@ -96,12 +96,13 @@ namespace RenviNix.MXF
 			try
 			{
 				FrontProfile = new Profile(OwnerDocument);
-				// Expects the front profile and the back profile element to be present; a null
-				// reaches a NullReferenceException, which the MXFException handler does not catch.
+				// Expects the front profile element to be present; a null reaches a
+				// NullReferenceException, which the MXFException handler does not catch.
 				FrontProfile.Load(reduction.FrontProfile.Profile);
 
-				// The back profile is loaded only when its polyline text is non-empty.
-				if(!string.IsNullOrEmpty(reduction.BackProfile.Profile.polyline))
+				// The back profile is loaded only when present with non-empty polyline text; Save
+				// leaves it out when none was set.
+				if(reduction.BackProfile != null && !string.IsNullOrEmpty(reduction.BackProfile.Profile.polyline))
 				{
 					BackProfile = new Profile(OwnerDocument);
 					BackProfile.Load(reduction.BackProfile.Profile);	

@@ -22,9 +22,8 @@ namespace RenviNix.MXF
     private MXFEnums.RelativeLevelSurface _relativeLevelSurface;
     private ReferenceLevel _relativeTo;
     /// <summary>
-    /// These flags are set only by Load and read only by Save. A value assigned through a property
-    /// setter is therefore not written out unless the level came from a file with that value
-    /// specified.
+    /// These flags are set by the property setters and by Load, and read only by Save, so a value
+    /// is written out only once it has been assigned or read from the file.
     /// </summary>
     private bool _levelHeightSpecified;
     private bool _wallHeightSpecified;
@@ -96,6 +95,7 @@ namespace RenviNix.MXF
         OwnerDocument.PutAllowedCheck();
 
         _levelHeight = value;
+        _levelHeightSpecified = true;
       }
     }
 
@@ -112,6 +112,7 @@ namespace RenviNix.MXF
         OwnerDocument.PutAllowedCheck();
 
         _wallHeight = value;
+        _wallHeightSpecified = true;
       }
     }
 
@@ -128,6 +129,7 @@ namespace RenviNix.MXF
         OwnerDocument.PutAllowedCheck();
 
         _floorThickness = value;
+        _floorThicknessSpecified = true;
       }
     }
 
@@ -144,6 +146,7 @@ namespace RenviNix.MXF
         OwnerDocument.PutAllowedCheck();
 
         _windowHeaderHeight = value;
+        _windowHeaderHeightSpecified = true;
       }
     }
 
@@ -160,6 +163,7 @@ namespace RenviNix.MXF
         OwnerDocument.PutAllowedCheck();
 
         _relativeLevelSurface = value;
+        _relativeLevelSurfaceSpecified = true;
       }
     }
 

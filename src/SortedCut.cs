@@ -136,12 +136,14 @@ namespace RenviNix.MXF
                 }
 
 
-                foreach (SCHEMA.SortedCutSortField item in sortedCut.SortingKey.SortField)
-                {
-                    SortField sortField = new SortField(OwnerDocument);
-                    sortField.Load(item);
-                    this.SortingKeyRef.SortFields.CreateItem(sortField);
-                }
+                // Save leaves the sorting key out when it has no fields.
+                if (sortedCut.SortingKey != null)
+                    foreach (SCHEMA.SortedCutSortField item in sortedCut.SortingKey.SortField)
+                    {
+                        SortField sortField = new SortField(OwnerDocument);
+                        sortField.Load(item);
+                        this.SortingKeyRef.SortFields.CreateItem(sortField);
+                    }
 
             }
             catch (MXFException e)

@@ -381,8 +381,8 @@ namespace RenviNix.MXF
         #endregion
 
         /// <summary>
-        /// The key copies grade, species, size and material. Profile, density and treatment stay
-        /// unset, and the stock length collection is shared with the original.
+        /// The key copies every value, and it is the key that AssignIDs saves. The profile and the
+        /// stock length collection are shared with the original.
         /// </summary>
         internal TimberSection GetKey()
         {
@@ -393,6 +393,11 @@ namespace RenviNix.MXF
             newTimberSection._height = Height;
             newTimberSection._thickness = Thickness;
             newTimberSection._material = Material;
+            newTimberSection._profile = Profile;
+            newTimberSection._density = _density;
+            newTimberSection._densitySpecified = _densitySpecified;
+            newTimberSection._treatment = _treatment;
+            newTimberSection._treatmentSpecified = _treatmentSpecified;
             newTimberSection._stockLengthList = StockLengthList;
 
             return newTimberSection;

@@ -704,6 +704,18 @@ namespace RenviNix.MXF
                         windowInsert.WindowRef = document.Windows.AddRecord(windowInsert.WindowRef.GetKey() as Window, windowInsert.WindowRef);
                 }
 
+            // stacked walls: their own inserts, then those of the walls they hold
+            foreach (StackedWall stackedWall in document.StackedWalls)
+            {
+                foreach (WindowInsert windowInsert in stackedWall.WindowInsertList)
+                    if (windowInsert.WindowRef != null)
+                        windowInsert.WindowRef = document.Windows.AddRecord(windowInsert.WindowRef.GetKey() as Window, windowInsert.WindowRef);
+                foreach (Wall wall in stackedWall.WallList)
+                    foreach (WindowInsert windowInsert in wall.WindowInserts)
+                        if (windowInsert.WindowRef != null)
+                            windowInsert.WindowRef = document.Windows.AddRecord(windowInsert.WindowRef.GetKey() as Window, windowInsert.WindowRef);
+            }
+
             //then panels AND modules
             foreach (Panel panel in document.Panels)
             {
@@ -748,6 +760,18 @@ namespace RenviNix.MXF
                     if (doorInsert.DoorRef != null)
                         doorInsert.DoorRef = document.Doors.AddRecord(doorInsert.DoorRef.GetKey() as Door, doorInsert.DoorRef);
                 }
+
+            // stacked walls: their own inserts, then those of the walls they hold
+            foreach (StackedWall stackedWall in document.StackedWalls)
+            {
+                foreach (DoorInsert doorInsert in stackedWall.DoorInsertList)
+                    if (doorInsert.DoorRef != null)
+                        doorInsert.DoorRef = document.Doors.AddRecord(doorInsert.DoorRef.GetKey() as Door, doorInsert.DoorRef);
+                foreach (Wall wall in stackedWall.WallList)
+                    foreach (DoorInsert doorInsert in wall.DoorInserts)
+                        if (doorInsert.DoorRef != null)
+                            doorInsert.DoorRef = document.Doors.AddRecord(doorInsert.DoorRef.GetKey() as Door, doorInsert.DoorRef);
+            }
 
             //then panels AND modules
             foreach (Panel panel in document.Panels)

@@ -171,13 +171,8 @@ public class DocumentTests : IDisposable
         Assert.Throws<MXFException>(() => Read(PathOf("b.enc")));
     }
 
-    private static string KeyBlockPath()
-    {
-        string dir = AppContext.BaseDirectory;
-        while (!File.Exists(System.IO.Path.Combine(dir, "src", "Resources", "KeyBlock.txt")))
-            dir = Directory.GetParent(dir).FullName;
-        return System.IO.Path.Combine(dir, "src", "Resources", "KeyBlock.txt");
-    }
+    private static string KeyBlockPath([System.Runtime.CompilerServices.CallerFilePath] string here = "") =>
+        System.IO.Path.Combine(System.IO.Path.GetDirectoryName(here), "..", "..", "src", "Resources", "KeyBlock.txt");
 
     [Fact]
     public void UnknownElementFailsLoadUnlessValidationIsOff()
