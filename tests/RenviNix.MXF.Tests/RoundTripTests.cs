@@ -78,6 +78,12 @@ public class RoundTripTests : IDisposable
         CutMember cutMember = read.SortedCuts.GetItemAt(0).CutGroups.GetItemAt(0).SawCuts.GetItemAt(0).CutMembers.GetItemAt(0);
         Assert.Same(member, cutMember.WoodMemberLinkRef.MemberRef);
         Assert.Same(frame, cutMember.FrameRef);
+
+        // The lists that Load and Save once left out.
+        Assert.Equal("6", frame.GaugedPlatedJoints.GetItemAt(0).Quantity);
+        Assert.Equal("4", frame.Parts.GetItemAt(0).GaugedPlatedJoints.GetItemAt(0).Quantity);
+        Assert.Equal(1, read.Jobs.GetItemAt(0).PlateTypeQuantities.GetItemCount());
+        Assert.Equal(1, read.SortedTimberPickings.GetItemAt(0).PickingList.GetItemCount());
     }
 
     private static Document Build()

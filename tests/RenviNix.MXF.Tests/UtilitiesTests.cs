@@ -40,7 +40,7 @@ public class UtilitiesTests
         Polyline empty = new Polyline();
         Circle read = null;
         Assert.True(Utilities.StringToPolyline("C0,0,0 N0,0,1 R0.1", ref empty, ref read));
-        Assert.Equal(0, empty.Points.Count);
+        Assert.Empty(empty.Points);
         Assert.Equal("C0,0,0 N0,0,1 R0.1", Utilities.CircleToString(read));
     }
 

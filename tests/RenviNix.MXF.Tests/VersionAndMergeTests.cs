@@ -36,21 +36,25 @@ public class VersionAndMergeTests : IDisposable
         document.Walls.GetItemAt(0).UsageType = MXFEnums.WallUsageType.External;
         document.ReferenceLevels.CreateItem().LevelName = "Ground";
         AddWindow(document.Walls.GetItemAt(0), "W1");
-        var gates = new (string Text, MXFEnums.MXFVersion From)[]
+        document.GeneralInformationData.TotalActualCube = 3;
+        static bool From(MXFEnums.MXFVersion version, MXFEnums.MXFVersion from) => MXFEnums.MXFVersionGreaterThanOrEqualTo(version, from);
+        var gates = new (string Text, Func<MXFEnums.MXFVersion, bool> Written)[]
         {
-            ("actualCube=", MXFEnums.MXFVersion.MXF_Version_5R1),
-            ("<ReferenceLevelList>", MXFEnums.MXFVersion.MXF_Version_5R0),
-            ("usageType=", MXFEnums.MXFVersion.MXF_Version_4R6),
-            ("<WindowList>", MXFEnums.MXFVersion.MXF_Version_4R1),
+            ("actualCube=", v => From(v, MXFEnums.MXFVersion.MXF_Version_5R1)),
+            ("<ReferenceLevelList>", v => From(v, MXFEnums.MXFVersion.MXF_Version_5R0)),
+            ("usageType=", v => From(v, MXFEnums.MXFVersion.MXF_Version_4R6)),
+            ("<WindowList>", v => From(v, MXFEnums.MXFVersion.MXF_Version_4R1)),
+            ("<GeneralInformation ", v => !From(v, MXFEnums.MXFVersion.MXF_Version_4R0)),
         };
 
         foreach (MXFEnums.MXFVersion version in new[] { MXFEnums.MXFVersion.MXF_Version_5R2, MXFEnums.MXFVersion.MXF_Version_5R1,
-            MXFEnums.MXFVersion.MXF_Version_5R0, MXFEnums.MXFVersion.MXF_Version_4R6, MXFEnums.MXFVersion.MXF_Version_4R1, MXFEnums.MXFVersion.MXF_Version_4R0 })
+            MXFEnums.MXFVersion.MXF_Version_5R0, MXFEnums.MXFVersion.MXF_Version_4R6, MXFEnums.MXFVersion.MXF_Version_4R1,
+            MXFEnums.MXFVersion.MXF_Version_3R16, MXFEnums.MXFVersion.MXF_Version_4R0 })
         {
             document.VersionNumber = version;
             string text = File.ReadAllText(Write(document, "a.mxf"));
             foreach (var gate in gates)
-                Assert.True(text.Contains(gate.Text) == MXFEnums.MXFVersionGreaterThanOrEqualTo(version, gate.From), version + " " + gate.Text);
+                Assert.True(text.Contains(gate.Text) == gate.Written(version), version + " " + gate.Text);
         }
 
         // Read back, the file's version is the document's, and it is written again the same.
