@@ -18,7 +18,7 @@ namespace RenviNix.MXF
 
         /// <summary>
         /// A default detail is created here, so ConnectionDetail is never null right after
-        /// construction and the null checks below do not fire then.
+        /// construction; Load clears it before looking the detail up.
         /// </summary>
         public BraceConnection(Document document) : base(document) 
         {
@@ -38,6 +38,7 @@ namespace RenviNix.MXF
             }
             else
             {
+                _BraceConnectionDetail = null;
                 foreach (SCHEMA.MxfBraceConnectionDetail aux in braceConnectionDetails)
                 {
                     // aux.id must not be null, or Equals throws.
@@ -95,7 +96,8 @@ namespace RenviNix.MXF
         }
 
         /// <summary>
-        /// Compares the fixing count and the detail, but not the specified flag or Id.
+        /// Compares the fixing count and the detail, but not the specified flag or Id. Two null
+        /// details are equal.
         /// </summary>
         public override bool Equals(object obj)
         {
@@ -105,7 +107,7 @@ namespace RenviNix.MXF
 
                 if (_NumFixings.Equals(buc._NumFixings))
                 {
-                    return _BraceConnectionDetail.Equals(buc._BraceConnectionDetail);
+                    return Object.Equals(_BraceConnectionDetail, buc._BraceConnectionDetail);
                 }
             }
             return false;

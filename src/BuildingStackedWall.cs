@@ -103,9 +103,9 @@ namespace RenviNix.MXF
                 throw;
             }
 
-            // When the wall is not in the map and validation on save is off, stackedWall_ID is
-            // left as it was passed in.
-            if (stackedWallMap.ContainsKey(this.StackedWall))
+            // When the wall is unset or not in the map and validation on save is off,
+            // stackedWall_ID is left as it was passed in.
+            if (this.StackedWall != null && stackedWallMap.ContainsKey(this.StackedWall))
                 buildingStackedWall.stackedWall_ID = stackedWallMap[this.StackedWall];
             else if (this.OwnerDocument.bValidationOnSave)
                 throw new MXFException(this.ToString(), "BuildingStackedWall.Save()", "Not a valid stacked wall.");

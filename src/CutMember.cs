@@ -165,8 +165,8 @@ namespace RenviNix.MXF
 			if(_QuantityNotManufacturedSpecified)
 				cutMember.quantityNotManufactured = QuantityNotManufactured.ToString();
 
-			// Reads FrameRef.JobName before the null check below, so a null FrameRef throws here.
-			cutMember.job			= FrameRef.JobName;
+			// A null FrameRef leaves job out.
+			cutMember.job			= (FrameRef != null) ? FrameRef.JobName : null;
             if (frameMap != null && FrameRef != null)
             {
 

@@ -34,9 +34,9 @@ namespace RenviNix.MXF
             result3 = x.Width.CompareTo(y.Width);
             result4 = x.Height.CompareTo(y.Height);
 
-            // Doors with different profiles never compare as equal; the hash codes give them a
+            // Doors with different profiles never compare as equal; their text gives them a
             // fixed order.
-            result5 = x.GetHashCode() > y.GetHashCode() ? 1 : -1;
+            result5 = String.CompareOrdinal(Utilities.ProfileToString(x.Profile), Utilities.ProfileToString(y.Profile));
 
             if (x.Profile.AreSameProfile(y.Profile))
                 result5 = 0;

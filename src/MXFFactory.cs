@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.Concurrent;
 using System.Xml;
 using System.Xml.Serialization;
 using System.IO;
@@ -30,6 +31,8 @@ namespace RenviNix.MXF
 
         // Security
         private static bool IsSecurityInitialised = false;
+
+        private static readonly ConcurrentDictionary<MXFEnums.MXFVersion, XmlSerializer> Serializers = new ConcurrentDictionary<MXFEnums.MXFVersion, XmlSerializer>();
 
         /// <summary>
         /// RenviNix.MXF.MXFFactory
@@ -190,7 +193,8 @@ namespace RenviNix.MXF
                 }
 
                 // Then write it to a file
-                SaveFile(RootNodeSchema, filePath, outputPrettyXML, encryptXML, document.VersionNumber);                
+                if (!SaveFile(RootNodeSchema, filePath, outputPrettyXML, encryptXML, document.VersionNumber))
+                    throw new MXFException("WriteDocumentToFile", filePath, "The file could not be written.");
             }
         }
 
@@ -286,9 +290,8 @@ namespace RenviNix.MXF
         internal static bool 
         SaveFile(SCHEMA.Mxf RootNodeSchema, string filePath, bool outputPrettyXML, bool encryptXML, MXFEnums.MXFVersion versionNumber)
         {
-            // Unlike LoadFile, every failure here is reported through the return value and
-            // Debug.Assert, never thrown. WriteDocumentToFile ignores that result, so a failed
-            // save goes unnoticed by its callers.
+            // As in LoadFile, a failure to write is rethrown as an MXFException; a failed
+            // encryption returns false, which WriteDocumentToFile reports.
             bool retval = false;
 
             try
@@ -319,9 +322,9 @@ namespace RenviNix.MXF
                         SCHEMA.Panel.GetSaveAttributeOverrides(attrs, versionNumber);
                         SCHEMA.Wall.GetSaveAttributeOverrides(attrs, versionNumber);
 
-                        // A serializer built with overrides is not cached by the framework, so a
-                        // new one is generated on every save.
-                        XmlSerializer serializer = new XmlSerializer(typeof(SCHEMA.Mxf), attrs);
+                        // A serializer built with overrides is not cached by the framework, so one
+                        // is kept here for each version.
+                        XmlSerializer serializer = Serializers.GetOrAdd(versionNumber, v => new XmlSerializer(typeof(SCHEMA.Mxf), attrs));
 
                         serializer.Serialize(writer, RootNodeSchema);
 
@@ -341,15 +344,14 @@ namespace RenviNix.MXF
             }
             catch (InvalidOperationException ex)
             {
-                // The InvalidOperationException branch does the same as the general one. It exists
-                // only to name the exception that XmlSerializer usually raises.
-                Debug.Assert(false, ex.Message);
-                retval = false;
+                // XmlSerializer raises this, with the real cause in its InnerException.
+                string excptxt = ex.Message;
+                if (ex.InnerException != null) excptxt += "\n" + ex.InnerException.Message;
+                throw new MXFException(excptxt);
             }
             catch (Exception ex)
             {
-                Debug.Assert(false, ex.Message);
-                retval = false;
+                throw new MXFException(ex.Message);
             }
 
             return retval;

@@ -144,8 +144,7 @@ namespace RenviNix.MXF
 			if (opening == null)
 				return false;
 
-			// Width and Height match within 0.01. Two openings that are equal under this rule can
-			// still get different hash codes, because GetHashCode uses the exact float values.
+			// Width and Height match within 0.01, so GetHashCode leaves them out.
 			return (Name == opening.Name &&
 				Type == opening.Type &&
 				Math.Abs(Width - opening.Width) < 0.01f && 
@@ -161,13 +160,11 @@ namespace RenviNix.MXF
 		/// <returns></returns>
 		public override int GetHashCode()
 		{
-			// Multiplies all parts together, so a zero width or height, or a null Name or Type,
-			// makes the hash 0. The product overflows float-to-int conversion for large values.
-			return (int) (
-				Width * Height * 
-				Profile.GetHashCode() *
-				((Name != null) ? Name.GetHashCode() : 0) * 
-				((Type != null) ? Type.GetHashCode() : 0) *
+			// Only the values that Equals compares exactly: Width and Height match within a
+			// tolerance and Profile by its points, so equal openings could hash apart on them.
+			return (
+				((Name != null) ? Name.GetHashCode() : 0) ^ 
+				((Type != null) ? Type.GetHashCode() : 0) ^
 				((SizeType != 0) ? (int) SizeType : 10));
 		}
 

@@ -189,6 +189,7 @@ namespace RenviNix.MXF
 		{
 			get
 			{
+				OwnerDocument.GetAllowedCheck();
 				return _Ply;
 			}
 			set

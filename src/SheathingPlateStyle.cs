@@ -110,9 +110,8 @@ namespace RenviNix.MXF
         {
             SheathingPlateStyle toCompare = obj as SheathingPlateStyle;
 
-            // A non-SheathingPlateStyle argument leaves toCompare null and makes this throw
-            // instead of returning false.
-            return (Name == toCompare.Name && Thickness == toCompare.Thickness);
+            // A null or non-SheathingPlateStyle argument leaves toCompare null and gives false.
+            return (toCompare != null && Name == toCompare.Name && Thickness == toCompare.Thickness);
         }
 
         public override int GetHashCode()

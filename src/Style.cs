@@ -277,9 +277,9 @@ public override bool Equals(object obj)
                 isEqual = false;
                 foreach (ComponentStyle otherCompStyle in otherCSvalue.ComponentStyles)
                 {
-                    // This compares instances, so two component styles with identical settings but
-                    // separate objects do not match.
-                    if (ReferenceEquals(thisCompStyle, otherCompStyle))
+                    // This compares settings, so two component styles with identical settings but
+                    // separate objects match.
+                    if (thisCompStyle.Equals(otherCompStyle))
                     {
                         //found match
                         isEqual = true;

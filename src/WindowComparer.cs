@@ -20,12 +20,12 @@ namespace RenviNix.MXF
             int width = x.Width.CompareTo(y.Width);
             int height = x.Height.CompareTo(y.Height);
 
-            int profile = (x.GetHashCode() > y.GetHashCode()) ? 1 : -1;
+            int profile = String.CompareOrdinal(Utilities.ProfileToString(x.Profile), Utilities.ProfileToString(y.Profile));
             if (x.Profile.AreSameProfile(y.Profile)) profile = 0;
 
             // Windows order by name, then height, then type, then width; only when all of these
-            // tie does the profile check decide, and differing profiles then fall back to
-            // hash-code order.
+            // tie does the profile check decide, and differing profiles then order by their
+            // text.
             int ret = (name != 0) ? name :
                       (height != 0) ? height :
                       (wType != 0) ? wType :

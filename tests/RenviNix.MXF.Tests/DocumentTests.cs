@@ -68,11 +68,12 @@ public class DocumentTests : IDisposable
         return document;
     }
 
-    // Writes a sample, lets edit change its text, and returns the edited file's path.
-    private string Edited(Func<string, string> edit)
+    // Writes a sample (or the document given), lets edit change its text, and returns the edited
+    // file's path.
+    private string Edited(Func<string, string> edit, Document document = null)
     {
         string path = PathOf("edited.mxf");
-        MXFFactory.WriteDocumentToFile(path, Sample(), true, false);
+        MXFFactory.WriteDocumentToFile(path, document ?? Sample(), true, false);
         string text = File.ReadAllText(path);
         string changed = edit(text);
         Assert.NotEqual(text, changed);
@@ -105,6 +106,9 @@ public class DocumentTests : IDisposable
         Assert.Contains("<Customer id=\"C0\" name=\"Smith Homes\" />", indented);
         Assert.Contains("\n  <JobList>", indented);
         Assert.Equal(System.Text.RegularExpressions.Regex.Replace(indented, @">\s+<", "><"), flat);
+
+        MXFException ex = Assert.Throws<MXFException>(() => MXFFactory.WriteDocumentToFile(PathOf("none/a.mxf"), Sample(), true, false));
+        Assert.Contains("none/a.mxf", ex.FailureDescription);
     }
 
     [Fact]
@@ -207,6 +211,12 @@ public class DocumentTests : IDisposable
         Assert.Contains("BuildingWall ID not found in the WallList", ex.FailureDescription);
         Document document = Read(path, false);
         Assert.NotSame(document.Walls.GetItemAt(0), document.Buildings.GetItemAt(0).Walls.GetItemAt(0).WallRef);
+
+        path = Edited(t => t.Replace("connectionDetailID=\"BCD0\"", "connectionDetailID=\"BCD9\""), RoundTripTests.Build());
+        ex = Assert.Throws<MXFException>(() => Read(path));
+        Assert.Contains("Connection detail does not found", ex.FailureDescription);
+        document = Read(path, false);
+        Assert.Null(document.Buildings.GetItemAt(0).Braces.GetItemAt(0).BuildingBraceConnectionList.GetItemAt(0).BraceConnection.ConnectionDetail);
     }
 
     [Fact]
@@ -221,8 +231,16 @@ public class DocumentTests : IDisposable
         Assert.StartsWith("Failure reason: Job Name not found\n", ex.FailureDescription);
         Assert.False(File.Exists(PathOf("a.mxf")));
 
+        // A stacked wall placed without its stacked wall.
+        Document unset = Sample();
+        unset.Buildings.GetItemAt(0).StackedWalls.CreateItem();
+        ex = Assert.Throws<MXFException>(() => MXFFactory.WriteDocumentToFile(PathOf("a.mxf"), unset, true, false));
+        Assert.StartsWith("Failure reason: Not a valid stacked wall.\n", ex.FailureDescription);
+
         document.bValidationOnSave = false;
+        document.Buildings.GetItemAt(0).StackedWalls.CreateItem();
         MXFFactory.WriteDocumentToFile(PathOf("a.mxf"), document, true, false);
         Assert.Contains("<Job customerID=\"C0\" />", File.ReadAllText(PathOf("a.mxf")));
+        Assert.Contains("<BuildingStackedWall>", File.ReadAllText(PathOf("a.mxf")));
     }
 }

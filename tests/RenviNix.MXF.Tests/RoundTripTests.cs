@@ -86,7 +86,7 @@ public class RoundTripTests : IDisposable
         Assert.Equal(1, read.SortedTimberPickings.GetItemAt(0).PickingList.GetItemCount());
     }
 
-    private static Document Build()
+    internal static Document Build()
     {
         Document doc = MXFFactory.CreateDocument();
         doc.Comment = "Round trip";

@@ -121,5 +121,30 @@ public class VersionAndMergeTests : IDisposable
         Assert.Equal(new[] { "W1", "W1", "W2" }, inserts.Select(i => i.WindowRef.Name));
     }
 
+    // What merging rests on: equal settings are equal across instances, and windows whose
+    // profiles differ keep one consistent order.
+    [Fact]
+    public void DefinitionsCompareByTheirValues()
+    {
+        Document document = MXFFactory.CreateDocument();
+        Style[] styles = { document.Panels.CreateItem().CreateNewStyle(), document.Panels.CreateItem().CreateNewStyle() };
+        foreach (Style style in styles)
+        {
+            ComponentStyle component = style.ComponentStyles.CreateItem();
+            component.Name = "OSB";
+            component.Thickness = 9;
+        }
+        Assert.True(styles[0].Equals(styles[1]));
+        Assert.False(document.SheathingFrames.CreateItem().CreateNewStyle().Equals(null));
+
+        Wall wall = document.Walls.CreateItem();
+        Window[] windows = { AddWindow(wall, "W1").WindowRef, AddWindow(wall, "W1").WindowRef, AddWindow(wall, "W1").WindowRef };
+        windows[2].Profile = Utilities.StringToProfile("0,0 800,0 800,1200 0,1200");
+        int order = Window.Comparer.Compare(windows[0], windows[2]);
+        Assert.NotEqual(0, order);
+        Assert.Equal(-order, Window.Comparer.Compare(windows[2], windows[0]));
+        Assert.Equal(order, Window.Comparer.Compare(windows[1], windows[2]));
+    }
+
     private static int CountOf(string text, string part) => text.Split(part).Length - 1;
 }
