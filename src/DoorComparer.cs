@@ -36,10 +36,7 @@ namespace RenviNix.MXF
 
             // Doors with different profiles never compare as equal; their text gives them a
             // fixed order.
-            result5 = String.CompareOrdinal(Utilities.ProfileToString(x.Profile), Utilities.ProfileToString(y.Profile));
-
-            if (x.Profile.AreSameProfile(y.Profile))
-                result5 = 0;
+            result5 = Opening.CompareProfiles(x, y);
 
             // Height is checked before type and width, which does not follow the order the values
             // are worked out in.

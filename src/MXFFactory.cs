@@ -342,16 +342,13 @@ namespace RenviNix.MXF
                     }
                 }
             }
-            catch (InvalidOperationException ex)
+            catch (Exception ex)
             {
-                // XmlSerializer raises this, with the real cause in its InnerException.
+                // XmlSerializer raises InvalidOperationException, with the real cause in its
+                // InnerException.
                 string excptxt = ex.Message;
                 if (ex.InnerException != null) excptxt += "\n" + ex.InnerException.Message;
                 throw new MXFException(excptxt);
-            }
-            catch (Exception ex)
-            {
-                throw new MXFException(ex.Message);
             }
 
             return retval;

@@ -168,6 +168,17 @@ namespace RenviNix.MXF
 				((SizeType != 0) ? (int) SizeType : 10));
 		}
 
+		/// <summary>
+		/// Orders two openings by profile: 0 when they are the same profile, else by their text,
+		/// so the order is the same whichever way round they are compared.
+		/// </summary>
+		internal static int CompareProfiles(Opening x, Opening y)
+		{
+			if (x.Profile.AreSameProfile(y.Profile))
+				return 0;
+			return String.CompareOrdinal(Utilities.ProfileToString(x.Profile), Utilities.ProfileToString(y.Profile));
+		}
+
 		#endregion
     }
 }

@@ -20,8 +20,7 @@ namespace RenviNix.MXF
             int width = x.Width.CompareTo(y.Width);
             int height = x.Height.CompareTo(y.Height);
 
-            int profile = String.CompareOrdinal(Utilities.ProfileToString(x.Profile), Utilities.ProfileToString(y.Profile));
-            if (x.Profile.AreSameProfile(y.Profile)) profile = 0;
+            int profile = Opening.CompareProfiles(x, y);
 
             // Windows order by name, then height, then type, then width; only when all of these
             // tie does the profile check decide, and differing profiles then order by their
