@@ -88,8 +88,8 @@ namespace RenviNix.MXF
         {
             if (schemaElement is SCHEMA.MxfBraceConnection)
             {
-                SCHEMA.MxfBraceConnection tmp = schemaElement as SCHEMA.MxfBraceConnection;
-                Save(ref tmp);
+                SCHEMA.MxfBraceConnection schemaBraceConnection = schemaElement as SCHEMA.MxfBraceConnection;
+                Save(ref schemaBraceConnection);
             }
             else if(OwnerDocument.bValidationOnSave)
                 throw new MXFException("BraceConnection Save, incompatible schema object passed.");

@@ -90,22 +90,22 @@ namespace RenviNix.MXF
             // If this and obj do not refer to the same type, then they are not equal. 
             if (obj is BraceConnectionDetail)
             {
-                BraceConnectionDetail banc = obj as BraceConnectionDetail;
+                BraceConnectionDetail detail = obj as BraceConnectionDetail;
 
-                // If all of the elements of this p are equal to the 
-                // the corresponding elements in the passed in banc .
-                if (_Code.Equals(banc._Code))
+                // If all of the elements of this are equal to the 
+                // corresponding elements in the passed in detail.
+                if (_Code.Equals(detail._Code))
                 {
                     // Equals calls methods on the fields, so a null Code or Description (possible
                     // after Load) makes Equals throw NullReferenceException.
-                    if (_Description.Equals(banc._Description))
+                    if (_Description.Equals(detail._Description))
                     {
-                        // banc and p are equal.
+                        // detail and this are equal.
                         return true;
                     }
                 }
             }
-            // At this point, banc and p are not equal.
+            // At this point, detail and this are not equal.
             return false;
         }
    
@@ -113,7 +113,7 @@ namespace RenviNix.MXF
         {
             // Every instance returns the same hash, so hashed lookups are consistent with Equals,
             // but every entry collides and a lookup becomes a linear search.
-            return (int)0;
+            return 0;
         }
    
         // ICompare - Clone the BraceConnectionDetail, create a key for it

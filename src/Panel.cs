@@ -118,9 +118,9 @@ namespace RenviNix.MXF
                     {
                         if (aStyle.id == schemaPanel.panelStyleID)
                         {
-                            var Panel_PanelStyle = new Style(OwnerDocument);
-                            Panel_PanelStyle.Load(aStyle.ComponentStyleList, aStyle.id);
-                            StyleRef = Panel_PanelStyle;
+                            var panelStyle = new Style(OwnerDocument);
+                            panelStyle.Load(aStyle.ComponentStyleList, aStyle.id);
+                            StyleRef = panelStyle;
 
                             break;
                         }

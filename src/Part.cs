@@ -491,9 +491,9 @@ namespace RenviNix.MXF
 					strucPart.MemberList.MetalMember = new System.Collections.Generic.List<SCHEMA.MemberListMetalMember>();
 					foreach	(MetalMember member in MetalMembers)
 					{
-						SCHEMA.MemberListMetalMember membereqid = new SCHEMA.MemberListMetalMember();
-						member.Save(ref membereqid);
-						strucPart.MemberList.MetalMember.Add(membereqid);
+						SCHEMA.MemberListMetalMember m_member = new SCHEMA.MemberListMetalMember();
+						member.Save(ref m_member);
+						strucPart.MemberList.MetalMember.Add(m_member);
 					}
 				}
 

@@ -16,7 +16,7 @@ namespace RenviNix.MXF
         private double _Width;
         private bool _WidthSpecified;
         private double _Height;
-        private bool _HeightSecified;
+        private bool _HeightSpecified;
 
         [Browsable(false)]
         public SheathingFrame(Document document)
@@ -92,7 +92,7 @@ namespace RenviNix.MXF
             {
                 OwnerDocument.PutAllowedCheck();
                 _Height = value;
-                _HeightSecified = true;
+                _HeightSpecified = true;
             }
         }
 
@@ -187,7 +187,7 @@ namespace RenviNix.MXF
             shFrame.width = Width;
             shFrame.widthSpecified = _WidthSpecified;
             shFrame.height = Height;
-            shFrame.heightSpecified = _HeightSecified;
+            shFrame.heightSpecified = _HeightSpecified;
 
             if (SheathingPlateStyleRef != null)
                 shFrame.sheathingPlateStyleID = SheathingPlateStyleRef.Id;

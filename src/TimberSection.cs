@@ -218,8 +218,8 @@ namespace RenviNix.MXF
         {
             if (schemaElement is SCHEMA.TimberSection)
             {
-                SCHEMA.TimberSection tmp = schemaElement as SCHEMA.TimberSection;
-                Save(ref tmp);                
+                SCHEMA.TimberSection schemaTimberSection = schemaElement as SCHEMA.TimberSection;
+                Save(ref schemaTimberSection);                
             }
             else if(OwnerDocument.bValidationOnSave)
                 throw new MXFException("TimberSection Save, incompatible schema object passed.");
