@@ -48,8 +48,7 @@ namespace RenviNix.MXF
     /// </summary>
     internal static Boolean MXFVersionEquals(MXFVersion version1, MXFVersion version2)
     {
-      Boolean	result = (MXFVersionToInt(version1) == MXFVersionToInt(version2));
-      return result;
+      return (MXFVersionToInt(version1) == MXFVersionToInt(version2));
     }
 
     public enum BearingType

@@ -953,9 +953,6 @@ namespace RenviNix.MXF
                 // build the building list
                 if (document.Buildings.GetItemCount() > 0)
                 {
-                    // Nothing adds to tempWallList, so the condition below never replaces
-                    // WallList.
-                    List<SCHEMA.Wall> tempWallList = new List<SCHEMA.Wall>();
                     RootNodeSchema.BuildingList = new List<SCHEMA.Building>();
                     foreach (Building building in document.Buildings)
                     {
@@ -972,8 +969,6 @@ namespace RenviNix.MXF
                             referenceLevelDictionary);
                         RootNodeSchema.BuildingList.Add(schemaBuilding);
                     }
-                    if (tempWallList.Count != 0)
-                        RootNodeSchema.WallList = tempWallList;
                 }
 
                 // build the sorted cut group list

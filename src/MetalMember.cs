@@ -96,8 +96,7 @@ namespace RenviNix.MXF
                     if (metalMember.zPositionLists.zPosition.Count < 1 && OwnerDocument.bValidationOnLoad) throw new MXFException("Metal Member Z Position list is empty");
                     foreach (float aPosition in metalMember.zPositionLists.zPosition)
                     {
-                        var zPosition = (float)aPosition;
-                        zPositions.AddItem(zPosition);
+                        zPositions.AddItem(aPosition);
                     }
                 }
             }
@@ -141,8 +140,7 @@ namespace RenviNix.MXF
                     metalMember.zPositionLists.zPosition = new List<float>();
                     foreach (float zPosition in zPositions)
                     {
-                        var zPos = (float)zPosition;
-                        metalMember.zPositionLists.zPosition.Add(zPos);
+                        metalMember.zPositionLists.zPosition.Add(zPosition);
                     }
                 }
                 else if (OwnerDocument.bValidationOnSave)

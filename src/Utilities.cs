@@ -423,20 +423,17 @@ namespace RenviNix.MXF
                 // find an ID to use if there is one already set, skip already set IDs we'll find a new one
                 foreach (T comp in pair.Value)
                 {
-                    // T is constrained to a reference type through Compactable, so the cast never
-                    // changes the value; it is a plain reference.
-                    T compTyped = comp as T;
                     // An existing id is reused only if no earlier bucket already claimed it,
                     // keeping ids unique across the output list.
-                    if (!string.IsNullOrEmpty(compTyped.Id))
+                    if (!string.IsNullOrEmpty(comp.Id))
                     {
                         // List.Contains is linear, so the whole pass is quadratic in the number of
                         // records.
-                        if (!ids.Contains(compTyped.Id))
+                        if (!ids.Contains(comp.Id))
                         {
                             // First unused existing id wins; other components in the bucket are
                             // overwritten with it below.
-                            id = compTyped.Id;
+                            id = comp.Id;
                             // Stops at the first usable id so later ids in the same bucket are not
                             // considered.
                             break;
@@ -468,11 +465,11 @@ namespace RenviNix.MXF
                 // before we save we need the same id assigned
                 pair.Key.Id = id;
                 // Save takes ref object, so the schema object is boxed through a local; for a
-                // reference-type S, tempWO and mxfObject are the same instance and the saved data
-                // is visible through mxfObject.
-                object tempWO = mxfObject;
+                // reference-type S, schemaObject and mxfObject are the same instance and the saved
+                // data is visible through mxfObject.
+                object schemaObject = mxfObject;
                 // The key's id is set first so the saved schema record carries the final id.
-                pair.Key.Save(ref tempWO);
+                pair.Key.Save(ref schemaObject);
 
                 // assign it to the list for later processing by caller
                 list.Add(mxfObject);
@@ -482,8 +479,7 @@ namespace RenviNix.MXF
                 {
                     // Every referencing component gets the same id, so references written later
                     // resolve to the single saved record.
-                    T t = comp as T;
-                    t.Id = id;
+                    comp.Id = id;
                 }
             }
 
@@ -511,7 +507,7 @@ namespace RenviNix.MXF
             // instance.
             foreach (Panel panel in document.Panels)
                 if (panel.StyleRef != null)
-                    panel.StyleRef = document.PanelStyles.AddRecord(panel.StyleRef.GetKey() as Style, panel.StyleRef);
+                    panel.StyleRef = document.PanelStyles.AddRecord(panel.StyleRef.GetKey(), panel.StyleRef);
         }
 
         /// <summary>
@@ -525,7 +521,7 @@ namespace RenviNix.MXF
             // Same rebuild as panel styles, driven by floor cassettes only.
             foreach (FloorCassette floor in document.FloorCassettes)
                 if (floor.StyleRef != null)
-                    floor.StyleRef = document.FloorStyles.AddRecord(floor.StyleRef.GetKey() as Style, floor.StyleRef);
+                    floor.StyleRef = document.FloorStyles.AddRecord(floor.StyleRef.GetKey(), floor.StyleRef);
         }
 
         /// <summary>
@@ -553,7 +549,7 @@ namespace RenviNix.MXF
                             camplate.PlateTypeRef.Type = MXFEnums.PlateType.Camplate;
                             // Reassigning to the returned record makes equal camplate types share
                             // one object.
-                            camplate.PlateTypeRef = document.PlateTypes.AddRecord(camplate.PlateTypeRef.GetKey() as PlateType, camplate.PlateTypeRef);
+                            camplate.PlateTypeRef = document.PlateTypes.AddRecord(camplate.PlateTypeRef.GetKey(), camplate.PlateTypeRef);
                         }
 
                     // Field splice plates follow the same pattern with their own plate kind.
@@ -565,7 +561,7 @@ namespace RenviNix.MXF
                             fieldSplicePlate.PlateTypeRef.Type = MXFEnums.PlateType.FieldSplicePlate;
                             // The reference is replaced by whatever record the dictionary holds
                             // for this key.
-                            fieldSplicePlate.PlateTypeRef = document.PlateTypes.AddRecord(fieldSplicePlate.PlateTypeRef.GetKey() as PlateType, fieldSplicePlate.PlateTypeRef);
+                            fieldSplicePlate.PlateTypeRef = document.PlateTypes.AddRecord(fieldSplicePlate.PlateTypeRef.GetKey(), fieldSplicePlate.PlateTypeRef);
                         }
 
                     // 2D plates are merged next under the plain plate kind.
@@ -576,7 +572,7 @@ namespace RenviNix.MXF
                             // between them merge into one record.
                             plate.PlateTypeRef.Type = MXFEnums.PlateType.Plate;
                             // Reassignment shares the record among all equal 2D plates.
-                            plate.PlateTypeRef = document.PlateTypes.AddRecord(plate.PlateTypeRef.GetKey() as PlateType, plate.PlateTypeRef);
+                            plate.PlateTypeRef = document.PlateTypes.AddRecord(plate.PlateTypeRef.GetKey(), plate.PlateTypeRef);
                         }
 
                     // 3D plates last; they may reuse records already added by 2D plates.
@@ -587,7 +583,7 @@ namespace RenviNix.MXF
                             // bears out.
                             plate.PlateTypeRef.Type = MXFEnums.PlateType.Plate;
                             // Replaced by the stored record when an equal key already exists.
-                            plate.PlateTypeRef = document.PlateTypes.AddRecord(plate.PlateTypeRef.GetKey() as PlateType, plate.PlateTypeRef);
+                            plate.PlateTypeRef = document.PlateTypes.AddRecord(plate.PlateTypeRef.GetKey(), plate.PlateTypeRef);
                         }
 
                 }
@@ -611,7 +607,7 @@ namespace RenviNix.MXF
                         if (null != connection.BraceConnection)
                         {
                             // add the connection
-                            connection.BraceConnection = document.BraceConnections.AddRecord(connection.BraceConnection.GetKey() as BraceConnection, connection.BraceConnection);
+                            connection.BraceConnection = document.BraceConnections.AddRecord(connection.BraceConnection.GetKey(), connection.BraceConnection);
                         }
         }
 
@@ -640,7 +636,7 @@ namespace RenviNix.MXF
                             continue;
 
                         // add the connection detail
-                        connection.BraceConnection.ConnectionDetail = document.BraceConnectionDetails.AddRecord(connection.BraceConnection.ConnectionDetail.GetKey() as BraceConnectionDetail, connection.BraceConnection.ConnectionDetail);
+                        connection.BraceConnection.ConnectionDetail = document.BraceConnectionDetails.AddRecord(connection.BraceConnection.ConnectionDetail.GetKey(), connection.BraceConnection.ConnectionDetail);
                     }
         }
 
@@ -658,7 +654,7 @@ namespace RenviNix.MXF
                 foreach (Part part in frame.Parts)
                     foreach (WoodMember member in part.WoodMembers)
                         if (null != member.TimberSectionRef)
-                            member.TimberSectionRef = document.TimberSections.AddRecord(member.TimberSectionRef.GetKey() as TimberSection, member.TimberSectionRef);
+                            member.TimberSectionRef = document.TimberSections.AddRecord(member.TimberSectionRef.GetKey(), member.TimberSectionRef);
         }
 
         /// <summary>
@@ -676,12 +672,12 @@ namespace RenviNix.MXF
                 // The frame's own style is added first, so plates with an equal style share the
                 // frame's instance.
                 if (frame.SheathingPlateStyleRef != null)
-                    frame.SheathingPlateStyleRef = document.SheathingPlateStyles.AddRecord(frame.SheathingPlateStyleRef.GetKey() as SheathingPlateStyle, frame.SheathingPlateStyleRef);
+                    frame.SheathingPlateStyleRef = document.SheathingPlateStyles.AddRecord(frame.SheathingPlateStyleRef.GetKey(), frame.SheathingPlateStyleRef);
 
                 // Each plate's style is merged independently; a null style is left untouched.
                 foreach (SheathingPlate plate in frame.SheathingPlates)
                     if (plate.SheathingPlateStyleRef != null)
-                        plate.SheathingPlateStyleRef = document.SheathingPlateStyles.AddRecord(plate.SheathingPlateStyleRef.GetKey() as SheathingPlateStyle, plate.SheathingPlateStyleRef);
+                        plate.SheathingPlateStyleRef = document.SheathingPlateStyles.AddRecord(plate.SheathingPlateStyleRef.GetKey(), plate.SheathingPlateStyleRef);
             }
         }
 
@@ -817,7 +813,7 @@ namespace RenviNix.MXF
             // Stays empty when neither branch allows reading.
             string xml = "";
             // Encrypted content is only turned into XML when the caller allows encrypted reads.
-            if (XmlEncryptor.IsEncrtyped(xmlDoc))
+            if (XmlEncryptor.IsEncrypted(xmlDoc))
             {
                 if(isEncryptedReadAllowed)
                     xml = XmlEncryptor.Decrypt(xmlDoc.OuterXml);

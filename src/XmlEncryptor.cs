@@ -33,7 +33,7 @@ namespace RenviNix.MXF {
             return keyValue;
         }
 
-        private static int GeyKeyIndex() {
+        private static int GetKeyIndex() {
             Random rnd = new Random();
             return rnd.Next(256);
         }
@@ -94,7 +94,7 @@ namespace RenviNix.MXF {
         internal static bool Encrypt(XmlDocument xmlDoc) {
 
             SymmetricAlgorithm symmetricAlgorithm = new TripleDESCryptoServiceProvider();
-            int keyIndex = GeyKeyIndex();
+            int keyIndex = GetKeyIndex();
             symmetricAlgorithm.Key = GetKeyValue(keyIndex);
 
             try {
@@ -178,7 +178,7 @@ namespace RenviNix.MXF {
             return null;
         }
 
-        internal static bool IsEncrtyped(XmlDocument xmlDoc) {
+        internal static bool IsEncrypted(XmlDocument xmlDoc) {
             return (xmlDoc.DocumentElement.Name == "EncryptedData");
         }
 
