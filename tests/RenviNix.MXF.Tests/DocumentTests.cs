@@ -4,7 +4,7 @@ using Xunit;
 
 namespace RenviNix.MXF.Tests;
 
-// The jobs of MXFFactory, one short test each, and the rules they rest on.
+// What MXFFactory does (create, write, read, encrypt, validate), and the rules it rests on.
 public class DocumentTests : IDisposable
 {
     private readonly string _dir = Directory.CreateTempSubdirectory("mxf").FullName;

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace RenviNix.MXF.Tests;
 
-// The measure of jobs 2-4: a document holding every kind of object, written, read back and
+// Writing and reading: a document holding every kind of object, written, read back and
 // written again, gives the same file, and its id references resolve to the loaded objects.
 public class RoundTripTests : IDisposable
 {
